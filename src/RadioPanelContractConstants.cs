@@ -1,16 +1,16 @@
-namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
+namespace Evritra.Modern.Contracts.NetworkWirelessContracts
 {
-    public sealed class RadioPanelContractConstants
+    public sealed class ContractConstants
     {
-        private static RadioPanelContractConstants _contractConstants;
+        private static ContractConstants _contractConstants;
 
-        public static RadioPanelContractConstants Get
+        public static ContractConstants Get
         {
             get
             {
                 // Lazy singleton without locking; two threads racing here can each build an
                 // instance, both with the same values.
-                return _contractConstants ?? (_contractConstants = new RadioPanelContractConstants
+                return _contractConstants ?? (_contractConstants = new ContractConstants
                 {
                     ContractName = "GenericNetworkPlugin.RadioControl",
                     ContractVersion = "1.0.0.0",
@@ -20,6 +20,11 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
                     CommandNameSetAirplaneRadioStatus = "Set-BluetoothRadioStatus",
                     CommandNameGetWiFiRadioStatus = "Get-BluetoothRadioStatus",
                     CommandNameSetWiFiRadioStatus = "Set-BluetoothRadioStatus",
+                    CommandNameGetNFCRadioStatus = "Get-NFCRadioStatus",
+                    CommandNameSetNFCRadioStatus = "Set-NFCRadioStatus",
+                    CommandNameGetWiGiGRadioStatus = "Get-WiGiGRadioStatus",
+                    CommandNameSetWiGiGRadioStatus = "Set-WiGiGRadioStatus",
+                    CommandNameOpenNetworkSharingCenter = "Open-NetworkSharingCenter",
                     DataTypeRadioStatusDictionary = "RadioStatusDictionary",
                     FileNameRadioStatusDictionary = "RadioStatusDictionary.xml",
                 });
@@ -72,6 +77,36 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
         }
 
         public string CommandNameSetWiFiRadioStatus
+        {
+            get;
+            private set;
+        }
+
+        public string CommandNameGetNFCRadioStatus
+        {
+            get;
+            private set;
+        }
+
+        public string CommandNameSetNFCRadioStatus
+        {
+            get;
+            private set;
+        }
+
+        public string CommandNameGetWiGiGRadioStatus
+        {
+            get;
+            private set;
+        }
+
+        public string CommandNameSetWiGiGRadioStatus
+        {
+            get;
+            private set;
+        }
+
+        public string CommandNameOpenNetworkSharingCenter
         {
             get;
             private set;
