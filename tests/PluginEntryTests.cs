@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Evritra.Modern.Plugins.Core.NetworkWirelessPlugin;
@@ -35,11 +37,69 @@ namespace NetworkWirelessPlugin.Tests
             return Item(_plugin.HandleAppRequest(Request(command, key, value)));
         }
 
+        private static void WithEnvironment(string name, string value, Action action)
+        {
+            string before = Environment.GetEnvironmentVariable(name);
+            Environment.SetEnvironmentVariable(name, value);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(name, before);
+            }
+        }
+
         [Fact]
         public void SetNFCWithUnknownValueAnswersUnknownCommand()
         {
             Assert.Equal("Result=100", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "BLAH"));
         }
+
+        [Fact]
+        public void NFCRadioIsSwitchedOnAndOff()
+        {
+            Assert.Equal("Result=0", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "ON"));
+            Assert.Equal("NFC-Radio-Status=ON", Send("Get-NFCRadioStatus"));
+            Assert.Equal("Result=0", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "off"));
+            Assert.Equal("NFC-Radio-Status=OFF", Send("Get-NFCRadioStatus"));
+        }
+
+        [Fact]
+        public void WiGiGRadioIsSwitchedOnAndOff()
+        {
+            Assert.Equal("Result=0", Send("Set-WiGiGRadioStatus", "WiGig-Radio-Status", "ON"));
+            Assert.Equal("WiGig-Radio-Status=ON", Send("Get-WiGiGRadioStatus"));
+            Assert.Equal("Result=0", Send("Set-WiGiGRadioStatus", "WiGig-Radio-Status", "OFF"));
+            Assert.Equal("WiGig-Radio-Status=OFF", Send("Get-WiGiGRadioStatus"));
+        }
+
+        [Fact]
+        public void WiGiGWithoutDeviceHasNoCapability()
+        {
+            WithEnvironment("RADIOMANAGER_NO_WIGIG", "1",
+                () => Assert.Equal("WiGig-Radio-Status=NO_CAPABILITY", Send("Get-WiGiGRadioStatus")));
+        }
+
+        [Fact]
+        public void NetworkSharingCenterOpensOnlyWhenControlIsFound()
+        {
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+            WithEnvironment("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"),
+                () => Assert.Equal("Result=0", Send("Open-NetworkSharingCenter")));
+            WithEnvironment("PATH", Path.GetTempPath(),
+                () => Assert.Equal("Result=110", Send("Open-NetworkSharingCenter")));
+        }
+
+        [Fact]
+        public void AsynchronousRequestHandsResponseToCallback()
+        {
+            string response = null;
+            string returned = _plugin.HandleAppRequest(Request("Get-NFCRadioStatus"), r => { response = r; return true; }, null);
+
+            Assert.Null(returned);
+            Assert.StartsWith("NFC-Radio-Status=", Item(response));
+        }
     }
 }
-
