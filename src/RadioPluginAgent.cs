@@ -153,7 +153,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
             if (radioCommand != RadioCommandUnknown)
             {
                 int result = _deviceRadioControl.SysSetWiGiGDeviceRadio(retrunStatus);
-                if (result == SetRadioFailed) ///Failed to set radio state. 
+                if (result == SetRadioFailed || result == WiGiGInitFailed) ///Failed to set radio state. 
                 {
 
                     command = Convert.ToString(ResultHardwareError);

@@ -196,7 +196,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
             /// Create Response object by serialized response.
             RadioStatusDictionary _radioStatusResponse = _radioPluginAgent.SetWiGiGRadioStatus(radiostatus);
             // A set that fails to initialize WiGiG gets result 2 back from the radio control,
-            // which is nonzero and so is reported as success (0).
+            // which is reported as a hardware error (110), as a failed set is.
             string result = Serializer.Serialize(_radioStatusResponse);
 
             contractResponse = new ContractResponse()
@@ -242,9 +242,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
                 }
             };
 
-            // Logs GetNFCRadioStatus as its end marker, so log searches for the end of
-            // OpenWinNetworkSharingCenter will not find it.
-            Logger.Log(Logger.LogSeverity.Info, "End RequestResponder::GetNFCRadioStatus()");
+            Logger.Log(Logger.LogSeverity.Info, "End RequestResponder::OpenWinNetworkSharingCenter()");
 
             return contractResponse;
         }

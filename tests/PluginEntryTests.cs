@@ -76,10 +76,13 @@ namespace NetworkWirelessPlugin.Tests
         }
 
         [Fact]
-        public void WiGiGWithoutDeviceHasNoCapability()
+        public void WiGiGWithoutDeviceHasNoCapabilityAndRefusesSet()
         {
-            WithEnvironment("RADIOMANAGER_NO_WIGIG", "1",
-                () => Assert.Equal("WiGig-Radio-Status=NO_CAPABILITY", Send("Get-WiGiGRadioStatus")));
+            WithEnvironment("RADIOMANAGER_NO_WIGIG", "1", () =>
+            {
+                Assert.Equal("WiGig-Radio-Status=NO_CAPABILITY", Send("Get-WiGiGRadioStatus"));
+                Assert.Equal("Result=110", Send("Set-WiGiGRadioStatus", "WiGig-Radio-Status", "ON"));
+            });
         }
 
         [Fact]
