@@ -57,22 +57,15 @@ namespace NetworkWirelessPlugin.Tests
             Assert.Equal("Result=100", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "BLAH"));
         }
 
-        [Fact]
-        public void NFCRadioIsSwitchedOnAndOff()
+        [Theory]
+        [InlineData("NFC", "NFC-Radio-Status")]
+        [InlineData("WiGiG", "WiGig-Radio-Status")]
+        public void RadioIsSwitchedOnAndOff(string radio, string key)
         {
-            Assert.Equal("Result=0", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "ON"));
-            Assert.Equal("NFC-Radio-Status=ON", Send("Get-NFCRadioStatus"));
-            Assert.Equal("Result=0", Send("Set-NFCRadioStatus", "NFC-Radio-Status", "off"));
-            Assert.Equal("NFC-Radio-Status=OFF", Send("Get-NFCRadioStatus"));
-        }
-
-        [Fact]
-        public void WiGiGRadioIsSwitchedOnAndOff()
-        {
-            Assert.Equal("Result=0", Send("Set-WiGiGRadioStatus", "WiGig-Radio-Status", "ON"));
-            Assert.Equal("WiGig-Radio-Status=ON", Send("Get-WiGiGRadioStatus"));
-            Assert.Equal("Result=0", Send("Set-WiGiGRadioStatus", "WiGig-Radio-Status", "OFF"));
-            Assert.Equal("WiGig-Radio-Status=OFF", Send("Get-WiGiGRadioStatus"));
+            Assert.Equal("Result=0", Send("Set-" + radio + "RadioStatus", key, "ON"));
+            Assert.Equal(key + "=ON", Send("Get-" + radio + "RadioStatus"));
+            Assert.Equal("Result=0", Send("Set-" + radio + "RadioStatus", key, "off"));
+            Assert.Equal(key + "=OFF", Send("Get-" + radio + "RadioStatus"));
         }
 
         [Fact]
