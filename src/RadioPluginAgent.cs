@@ -177,7 +177,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
             bool tResult = _deviceRadioControl.SysOpenWinNetworkSharingCenter();
             if(tResult)
             {
-                taskResult = "0";
+                taskResult = Convert.ToString(ResultSuccess);
             }
             else
             {
