@@ -67,11 +67,11 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
                 return radioStatusDictionary;
             }
 
-            bool retrunStatus = (radioCommand == RadioCommandOn) ? true : false;
+            bool radioOn = radioCommand == RadioCommandOn;
 
             if (radioCommand != RadioCommandUnknown)
             {
-                int result = _deviceRadioControl.SysSetNFCDeviceRadio(retrunStatus);
+                int result = _deviceRadioControl.SysSetNFCDeviceRadio(radioOn);
                 if (result == SetRadioFailed) ///Failed to set radio state. 
                 {
                     command = Convert.ToString(ResultHardwareError);
@@ -148,11 +148,11 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
                 return radioStatusDictionary;
             }
 
-            bool retrunStatus = (radioCommand == RadioCommandOn) ? true : false;
+            bool radioOn = radioCommand == RadioCommandOn;
 
             if (radioCommand != RadioCommandUnknown)
             {
-                int result = _deviceRadioControl.SysSetWiGiGDeviceRadio(retrunStatus);
+                int result = _deviceRadioControl.SysSetWiGiGDeviceRadio(radioOn);
                 if (result == SetRadioFailed || result == WiGiGInitFailed) ///Failed to set radio state. 
                 {
 
