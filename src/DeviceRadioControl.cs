@@ -23,7 +23,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
             {
                 // The return code of the native call is ignored, so only the out value decides
                 // what the caller sees.
-                int resultret = NativeMethods.GetNFCRadioStatus(out intRadioStatus);
+                NativeMethods.GetNFCRadioStatus(out intRadioStatus);
             }
             catch (Exception)
             {
@@ -41,9 +41,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
         {
             // Exceptions from the native call are not caught here, so they reach the caller,
             // unlike the getter.
-            int iretval = NativeMethods.SetNFCRadioStatus(Command);
-
-            return iretval;
+            return NativeMethods.SetNFCRadioStatus(Command);
         }
 
         /// <summary>
@@ -64,7 +62,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
                     return WiGiGInitFailed;
                 }
 
-                int resultret = NativeMethods.GetWigigRadioStatus(out intRadioStatus);
+                NativeMethods.GetWigigRadioStatus(out intRadioStatus);
             }
             catch (Exception)
             {

@@ -31,10 +31,8 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
 
         public string HandleAppRequest(string contractRequestXml)
         {
-            string response = null;
             // Synchronous path: no intermediate response callback and no cancellation handle.
-            response = _pluginEntryWrapper.HandleAppRequest(contractRequestXml, null, null);
-            return response;
+            return _pluginEntryWrapper.HandleAppRequest(contractRequestXml, null, null);
         }
 
         /// <summary>
@@ -42,14 +40,12 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
         /// </summary>
         public string HandleEvent(string contractRequestXml, string eventXml)
         {
-            string response = null;
-            return response;
+            return null;
         }
 
         public string HandleEvent(string eventXml)
         {
-            string response = null;
-            return response;
+            return null;
         }
 
         /// <summary>
@@ -58,8 +54,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
         /// </summary>
         public string HandleAppRequest(string contractRequestXml, Func<string, bool> responseFunction, WaitHandle cancelEvent)
         {
-            string response = null;
-            response = _pluginEntryWrapper.HandleAppRequest(contractRequestXml, responseFunction, cancelEvent);
+            string response = _pluginEntryWrapper.HandleAppRequest(contractRequestXml, responseFunction, cancelEvent);
             if (responseFunction != null)
                 responseFunction(response);
             return null;

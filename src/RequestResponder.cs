@@ -213,8 +213,7 @@ namespace Evritra.Modern.Plugins.Core.NetworkWirelessPlugin
 
         private ContractResponse GetRadioCapability(ContractRequest request)
         {
-            ContractResponse contractResponse = null;
-            return contractResponse;
+            return null;
         }
 
         /// <summary>
